@@ -1,0 +1,103 @@
+using UnityEngine;
+using System;
+using System.Text;
+
+public class BlobPrefs : Prefs
+{
+
+    public PlayerPreference blobCollected;
+
+    public PlayerPreference score5000;
+    public PlayerPreference score10000;
+    public PlayerPreference score15000;
+
+    public PlayerPreferenceString levelseaster2016;
+    public PlayerPreference lastMaxLevelseaster2016;
+	public static BlobPrefs BlobInstance
+	{
+		get { return (BlobPrefs)Instance; }
+	}
+
+    /// <summary>
+    /// Cloud payload is the counter, a newline, the level lines, "#####", then the Easter string.
+    /// Counter 3, levels "A\nB" and Easter "E" give "3\nA\nB#####E".
+    /// </summary>
+    string stringtosave
+    {
+        get
+		{
+            return CounterCloudVersion.val + "\n" + levels.val + "#####" + levelseaster2016.val;
+		}
+    }
+
+    /// <summary>
+    /// Must equal the byte count fill writes, so both encode the same string.
+    /// </summary>
+    public override int length()
+    {
+        return GetBytes(stringtosave).Length;
+    }
+    
+    public override void fill(byte[] b, int index)
+    {
+        string s = stringtosave;
+        Debug.Log("to cloud : " + s);
+        byte[] q = GetBytes(s);
+        foreach (byte bb in q) b[index++] = bb;
+    }
+    public override void sync(byte[] data, int index, int dataLength, Cloud.DataVersion exVersion)
+    {
+        if (data == null) return;
+        string s = GetString(data, index, dataLength);
+        Debug.Log("from cloud : " + s);
+
+        string[] s2 = s.Split(new string[]{ "#####" }, StringSplitOptions.None);
+        
+        string[] s1 = s2[0].Split("\n".ToCharArray());
+        int cloudVersion = 0;
+        if(!int.TryParse(s1[0], out cloudVersion)) return;
+		
+        // Cloud data is applied only when its counter is strictly greater. An unparsable counter
+        // changes nothing.
+        if (cloudVersion > getCounterCloudVersion())
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int i = 1; i < s1.Length; i++)
+            {
+                if(s1[i] != string.Empty)
+                {
+                    if (i > 1) sb.Append("\n");
+                    sb.Append(s1[i]);
+                }
+            }
+            levels.val = sb.ToString();
+            Debug.Log("sb.ToString() = " + sb.ToString());
+            // A payload without the separator leaves the local Easter progress untouched.
+            if(s2.Length > 1)
+            {
+                levelseaster2016.val = s2[1];
+                Debug.Log("parts[1]= " + s2[1]);
+            }
+            CounterCloudVersion.val = cloudVersion;
+            // reload
+            GamePrefs.Instance.loadLevelsPref();
+		}
+	}
+
+    /// <summary>
+    /// A change to either level string fires the same callback.
+    /// </summary>
+    public override void register_onchange(Action onchange)
+    {
+        this.levels.onchange += (s =>
+        {
+            onchange.Invoke();
+            return;
+        });
+        this.levelseaster2016.onchange += (s2 =>
+        {
+            onchange.Invoke();
+            return;
+        });
+    }
+}
