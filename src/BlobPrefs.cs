@@ -66,7 +66,7 @@ public class BlobPrefs : Prefs
             {
                 if(s1[i] != string.Empty)
                 {
-                    if (i > 1) sb.Append("\n");
+                    if (sb.Length > 0) sb.Append("\n");
                     sb.Append(s1[i]);
                 }
             }
