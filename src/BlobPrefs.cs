@@ -22,7 +22,7 @@ public class BlobPrefs : Prefs
     /// Cloud payload is the counter, a newline, the level lines, "#####", then the Easter string.
     /// Counter 3, levels "A\nB" and Easter "E" give "3\nA\nB#####E".
     /// </summary>
-    string stringtosave
+    string stringToSave
     {
         get
 		{
@@ -35,12 +35,12 @@ public class BlobPrefs : Prefs
     /// </summary>
     public override int length()
     {
-        return GetBytes(stringtosave).Length;
+        return GetBytes(stringToSave).Length;
     }
     
     public override void fill(byte[] b, int index)
     {
-        string s = stringtosave;
+        string s = stringToSave;
         Debug.Log("to cloud : " + s);
         byte[] q = GetBytes(s);
         foreach (byte bb in q) b[index++] = bb;
@@ -51,32 +51,32 @@ public class BlobPrefs : Prefs
         string s = GetString(data, index, dataLength);
         Debug.Log("from cloud : " + s);
 
-        string[] s2 = s.Split(new string[]{ "#####" }, StringSplitOptions.None);
+        string[] parts = s.Split(new string[]{ "#####" }, StringSplitOptions.None);
         
-        string[] s1 = s2[0].Split("\n".ToCharArray());
+        string[] lines = parts[0].Split("\n".ToCharArray());
         int cloudVersion = 0;
-        if(!int.TryParse(s1[0], out cloudVersion)) return;
+        if(!int.TryParse(lines[0], out cloudVersion)) return;
 		
         // Cloud data is applied only when its counter is strictly greater. An unparsable counter
         // changes nothing.
         if (cloudVersion > getCounterCloudVersion())
         {
             StringBuilder sb = new StringBuilder();
-            for (int i = 1; i < s1.Length; i++)
+            for (int i = 1; i < lines.Length; i++)
             {
-                if(s1[i] != string.Empty)
+                if(lines[i] != string.Empty)
                 {
                     if (sb.Length > 0) sb.Append("\n");
-                    sb.Append(s1[i]);
+                    sb.Append(lines[i]);
                 }
             }
             levels.val = sb.ToString();
             Debug.Log("sb.ToString() = " + sb.ToString());
             // A payload without the separator leaves the local Easter progress untouched.
-            if(s2.Length > 1)
+            if(parts.Length > 1)
             {
-                levelseaster2016.val = s2[1];
-                Debug.Log("parts[1]= " + s2[1]);
+                levelseaster2016.val = parts[1];
+                Debug.Log("parts[1]= " + parts[1]);
             }
             CounterCloudVersion.val = cloudVersion;
             // reload
@@ -94,7 +94,7 @@ public class BlobPrefs : Prefs
             onchange.Invoke();
             return;
         });
-        this.levelseaster2016.onchange += (s2 =>
+        this.levelseaster2016.onchange += (s =>
         {
             onchange.Invoke();
             return;
