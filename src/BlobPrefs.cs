@@ -92,12 +92,10 @@ public class BlobPrefs : Prefs
         this.levels.onchange += (s =>
         {
             onchange.Invoke();
-            return;
         });
         this.levelseaster2016.onchange += (s =>
         {
             onchange.Invoke();
-            return;
         });
     }
 }
